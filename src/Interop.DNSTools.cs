@@ -8,9 +8,9 @@ namespace DNSTools {
 	[ComImport, Guid("1BFE3D90-AE74-11D4-A71E-00105AC979CC"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FHidden), ComConversionLoss]
 	public interface IDgnEngineControlObsolete2A : IDgnEngineControlObsoleteA  {
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void BaseSpeakerModelsGet([Out, MarshalAs(UnmanagedType.LPStr)] out string ppModels, out uint pdwSize);
+		void BaseSpeakerModelsGet([Out] out IntPtr ppModels, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void BaseTopicModelsGet([Out, MarshalAs(UnmanagedType.LPStr)] out string ppModels, out uint pdwSize);
+		void BaseTopicModelsGet([Out] out IntPtr ppModels, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void EngineVersionGet([In, Out] ref short psMajorNum, [In, Out] ref short psMinorNum, [In, Out] ref short psBuildNum);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -38,7 +38,7 @@ namespace DNSTools {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void TopicSet([In, MarshalAs(UnmanagedType.LPStr)] string pszTopic);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TopicsGet([In, MarshalAs(UnmanagedType.LPStr)] string pszSpeaker, [Out, MarshalAs(UnmanagedType.LPStr)] out string ppTopics, out uint pdwSize);
+		void TopicsGet([In, MarshalAs(UnmanagedType.LPStr)] string pszSpeaker, [Out] out IntPtr ppTopics, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void UnRegister([In] int bLockServer);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -66,9 +66,9 @@ namespace DNSTools {
 	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("1BFE3D91-AE74-11D4-A71E-00105AC979CC"), TypeLibType(TypeLibTypeFlags.FHidden), ComConversionLoss]
 	public interface IDgnEngineControlObsolete2W : IDgnEngineControlObsoleteW {
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void BaseSpeakerModelsGet([Out, MarshalAs(UnmanagedType.LPWStr)] out string ppModels, out uint pdwSize);
+		void BaseSpeakerModelsGet([Out] out IntPtr ppModels, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void BaseTopicModelsGet([Out, MarshalAs(UnmanagedType.LPWStr)] out string ppModels, out uint pdwSize);
+		void BaseTopicModelsGet([Out] out IntPtr ppModels, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void EngineVersionGet([In, Out] ref short psMajorNum, [In, Out] ref short psMinorNum, [In, Out] ref short psBuildNum);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -96,7 +96,7 @@ namespace DNSTools {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void TopicSet([In, MarshalAs(UnmanagedType.LPWStr)] string pszTopic);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TopicsGet([In, MarshalAs(UnmanagedType.LPWStr)] string pszSpeaker, [Out, MarshalAs(UnmanagedType.LPWStr)] out string ppTopics, out uint pdwSize);
+		void TopicsGet([In, MarshalAs(UnmanagedType.LPWStr)] string pszSpeaker, [Out] out IntPtr ppTopics, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void UnRegister([In] int bLockServer);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -124,9 +124,9 @@ namespace DNSTools {
 	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FHidden), Guid("8CE9DAE0-ED14-11D2-8EAC-0060080D713A")]
 	public interface IDgnEngineControlObsoleteA {
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void BaseSpeakerModelsGet([Out, MarshalAs(UnmanagedType.LPStr)] out string ppModels, out uint pdwSize);
+		void BaseSpeakerModelsGet([Out] out IntPtr ppModels, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void BaseTopicModelsGet([Out, MarshalAs(UnmanagedType.LPStr)] out string ppModels, out uint pdwSize);
+		void BaseTopicModelsGet([Out] out IntPtr ppModels, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void EngineVersionGet([In, Out] ref short psMajorNum, [In, Out] ref short psMinorNum, [In, Out] ref short psBuildNum);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -154,7 +154,7 @@ namespace DNSTools {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void TopicSet([In, MarshalAs(UnmanagedType.LPStr)] string pszTopic);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TopicsGet([In, MarshalAs(UnmanagedType.LPStr)] string pszSpeaker, [Out, MarshalAs(UnmanagedType.LPStr)] out string ppTopics, out uint pdwSize);
+		void TopicsGet([In, MarshalAs(UnmanagedType.LPStr)] string pszSpeaker, [Out] out IntPtr ppTopics, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void UnRegister([In] int bLockServer);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -174,9 +174,9 @@ namespace DNSTools {
 	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FHidden), Guid("8CE9DAE1-ED14-11D2-8EAC-0060080D713A")]
 	public interface IDgnEngineControlObsoleteW {
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void BaseSpeakerModelsGet([Out, MarshalAs(UnmanagedType.LPWStr)] out string ppModels, out uint pdwSize);
+		void BaseSpeakerModelsGet([Out] out IntPtr ppModels, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void BaseTopicModelsGet([Out, MarshalAs(UnmanagedType.LPWStr)] out string ppModels, out uint pdwSize);
+		void BaseTopicModelsGet([Out] out IntPtr ppModels, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void EngineVersionGet([In, Out] ref short psMajorNum, [In, Out] ref short psMinorNum, [In, Out] ref short psBuildNum);
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -204,7 +204,7 @@ namespace DNSTools {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void TopicSet([In, MarshalAs(UnmanagedType.LPWStr)] string pszTopic);
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void TopicsGet([In, MarshalAs(UnmanagedType.LPWStr)] string pszSpeaker, [Out, MarshalAs(UnmanagedType.LPWStr)] out string ppTopics, out uint pdwSize);
+		void TopicsGet([In, MarshalAs(UnmanagedType.LPWStr)] string pszSpeaker, [Out] out IntPtr ppTopics, out uint pdwSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void UnRegister([In] int bLockServer);
 		[MethodImpl(MethodImplOptions.InternalCall)]

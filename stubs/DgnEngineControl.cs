@@ -66,10 +66,15 @@ namespace DNSTools {
 			return index - 1;
 		}
 
-		static string Join(IEnumerable<string> names, out uint size) {
+		// A list as the engine hands it out: the names separated and ended by nulls, in memory that the caller frees,
+		// sized in characters (bytes for ANSI) without its last null.
+		static IntPtr Join(IEnumerable<string> names, bool wide, out uint size) {
 			string list = string.Join("\0", names);
-			size = (uint)list.Length;
-			return list;
+			if (wide) { size = (uint)list.Length; return Marshal.StringToCoTaskMemUni(list); }
+			IntPtr native = Marshal.StringToCoTaskMemAnsi(list);
+			int nulls = list.Count(c => c == '\0');
+			for (size = 0; Marshal.ReadByte(native, (int)size) != 0 || nulls-- > 0; size++) { }
+			return native;
 		}
 
 		static int LanguageOf(Dictionary<string, int> models, string model) {
@@ -110,9 +115,17 @@ namespace DNSTools {
 			return Environment.ProcessPath;
 		}
 
-		public void BaseSpeakerModelsGet(out string ppModels, out uint pdwSize) { ppModels = Join(baseSpeakerModels.Keys, out pdwSize); }
+		public void BaseSpeakerModelsGet(out IntPtr ppModels, out uint pdwSize) { ppModels = Join(baseSpeakerModels.Keys, false, out pdwSize); }
 
-		public void BaseTopicModelsGet(out string ppModels, out uint pdwSize) { ppModels = Join(baseTopicModels.Keys, out pdwSize); }
+		void IDgnEngineControlObsoleteW.BaseSpeakerModelsGet(out IntPtr ppModels, out uint pdwSize) { ppModels = Join(baseSpeakerModels.Keys, true, out pdwSize); }
+
+		void IDgnEngineControlObsolete2W.BaseSpeakerModelsGet(out IntPtr ppModels, out uint pdwSize) { ppModels = Join(baseSpeakerModels.Keys, true, out pdwSize); }
+
+		public void BaseTopicModelsGet(out IntPtr ppModels, out uint pdwSize) { ppModels = Join(baseTopicModels.Keys, false, out pdwSize); }
+
+		void IDgnEngineControlObsoleteW.BaseTopicModelsGet(out IntPtr ppModels, out uint pdwSize) { ppModels = Join(baseTopicModels.Keys, true, out pdwSize); }
+
+		void IDgnEngineControlObsolete2W.BaseTopicModelsGet(out IntPtr ppModels, out uint pdwSize) { ppModels = Join(baseTopicModels.Keys, true, out pdwSize); }
 
 		public void EngineVersionGet(ref short psMajorNum, ref short psMinorNum, ref short psBuildNum) {
 			psMajorNum = engineVersion[0]; psMinorNum = engineVersion[1]; psBuildNum = engineVersion[2];
@@ -172,7 +185,11 @@ namespace DNSTools {
 			currentTopic = pszTopic;
 		}
 
-		public void TopicsGet(string pszSpeaker, out string ppTopics, out uint pdwSize) { ppTopics = Join(Find(pszSpeaker).Topics, out pdwSize); }
+		public void TopicsGet(string pszSpeaker, out IntPtr ppTopics, out uint pdwSize) { ppTopics = Join(Find(pszSpeaker).Topics, false, out pdwSize); }
+
+		void IDgnEngineControlObsoleteW.TopicsGet(string pszSpeaker, out IntPtr ppTopics, out uint pdwSize) { ppTopics = Join(Find(pszSpeaker).Topics, true, out pdwSize); }
+
+		void IDgnEngineControlObsolete2W.TopicsGet(string pszSpeaker, out IntPtr ppTopics, out uint pdwSize) { ppTopics = Join(Find(pszSpeaker).Topics, true, out pdwSize); }
 
 		public void UnRegister(int bLockServer) {
 			Sink = null;

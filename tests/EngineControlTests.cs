@@ -12,16 +12,21 @@ namespace DNSTools.Tests {
 			Assert.Equal(hr, Assert.Throws<COMException>(call).ErrorCode);
 		}
 
-		static string[] Names(string list) => list.Split('\0');
+		// Reads and frees a list that the engine handed out: names separated by nulls, sized by the count it gave.
+		static string[] Names(IntPtr list, uint size, bool wide = false) {
+			string names = wide ? Marshal.PtrToStringUni(list, (int)size) : Marshal.PtrToStringAnsi(list, (int)size);
+			Marshal.FreeCoTaskMem(list);
+			return names.Split('\0');
+		}
 
 		// An engine with speaker Ann, on the first base models, and her topic Mail selected.
 		static DgnEngineControl WithSpeaker() {
 			var engine = new DgnEngineControl();
 			IDgnEngineControlA control = engine;
-			control.BaseSpeakerModelsGet(out string speakerModels, out _);
-			control.BaseTopicModelsGet(out string topicModels, out _);
-			control.SpeakerCreate("Ann", Names(speakerModels)[0]);
-			control.TopicCreate("Ann", "Mail", Names(topicModels)[0]);
+			control.BaseSpeakerModelsGet(out IntPtr speakerModels, out uint speakerSize);
+			control.BaseTopicModelsGet(out IntPtr topicModels, out uint topicSize);
+			control.SpeakerCreate("Ann", Names(speakerModels, speakerSize)[0]);
+			control.TopicCreate("Ann", "Mail", Names(topicModels, topicSize)[0]);
 			control.SpeakerTopicSelect("Ann", "Mail");
 			return engine;
 		}
@@ -35,21 +40,21 @@ namespace DNSTools.Tests {
 		[Fact]
 		public void SpeakersAndTopicsThroughA() {
 			IDgnEngineControlA control = WithSpeaker();
-			control.BaseTopicModelsGet(out string topicModels, out uint size);
-			Assert.Equal((uint)topicModels.Length, size);
+			control.BaseTopicModelsGet(out IntPtr topicModels, out uint size);
+			string[] topicModelNames = Names(topicModels, size);
+			Assert.Equal(2, topicModelNames.Length);
 			int modified = -1;
 			control.SpeakerModifiedGet(ref modified);
 			Assert.Equal(0, modified);
-			control.TopicCreate("Ann", "Code", Names(topicModels)[1]);
-			control.TopicsGet("Ann", out string topics, out size);
-			Assert.Equal("Mail\0Code", topics);
-			Assert.Equal(9u, size);
+			control.TopicCreate("Ann", "Code", topicModelNames[1]);
+			control.TopicsGet("Ann", out IntPtr topics, out size);
+			Assert.Equal(new[] { "Mail", "Code" }, Names(topics, size));
 			control.TopicSet("Code");
 			control.TopicGet(out string topic);
 			Assert.Equal("Code", topic);
 			control.TopicDelete("", "Mail");
 			control.TopicsGet("Ann", out topics, out size);
-			Assert.Equal("Code", topics);
+			Assert.Equal(new[] { "Code" }, Names(topics, size));
 			control.SpeakerModifiedGet(ref modified);
 			Assert.Equal(1, modified);
 		}
@@ -70,15 +75,16 @@ namespace DNSTools.Tests {
 			control.AudioSetupCompleteGet(ref audioSetup);
 			Assert.Equal((1, 1, 1), (trained, calibrated, audioSetup));
 
-			control.BaseSpeakerModelsGet(out string models, out _);
-			var modelLanguages = Names(models).Select(model => { DgnLanguageConstants language = 0; control.BaseSpeakerModelLanguageGet(model, ref language); return language; }).ToArray();
-			control.SpeakerCreate("Bob", Names(models)[1]);
+			control.BaseSpeakerModelsGet(out IntPtr models, out uint size);
+			string[] modelNames = Names(models, size);
+			var modelLanguages = modelNames.Select(model => { DgnLanguageConstants language = 0; control.BaseSpeakerModelLanguageGet(model, ref language); return language; }).ToArray();
+			control.SpeakerCreate("Bob", modelNames[1]);
 			DgnLanguageConstants bobs = 0;
 			control.SpeakerLanguageGet("Bob", ref bobs);
 			Assert.Equal(modelLanguages[1], bobs);
-			control.BaseTopicModelsGet(out string topicModels, out _);
+			control.BaseTopicModelsGet(out IntPtr topicModels, out size);
 			DgnLanguageConstants topicLanguage = 0;
-			control.BaseTopicModelLanguageGet(Names(topicModels)[0], ref topicLanguage);
+			control.BaseTopicModelLanguageGet(Names(topicModels, size)[0], ref topicLanguage);
 			Assert.Equal(modelLanguages[0], topicLanguage);
 
 			IntPtr slot = Marshal.AllocCoTaskMem(IntPtr.Size);
@@ -154,13 +160,15 @@ namespace DNSTools.Tests {
 		public void UnicodeNamesThroughW() {
 			var engine = new DgnEngineControl();
 			IDgnEngineControlObsolete2W wide = engine;
-			wide.BaseSpeakerModelsGet(out string models, out _);
-			wide.BaseTopicModelsGet(out string topicModels, out _);
-			wide.SpeakerCreate("Zoë", Names(models)[0]);
-			wide.TopicCreate("Zoë", "Café 日本", Names(topicModels)[0]);
+			wide.BaseSpeakerModelsGet(out IntPtr models, out uint size);
+			wide.SpeakerCreate("Zoë", Names(models, size, true)[0]);
+			wide.BaseTopicModelsGet(out IntPtr topicModels, out size);
+			string topicModel = Names(topicModels, size, true)[0];
+			wide.TopicCreate("Zoë", "Café 日本", topicModel);
+			wide.TopicCreate("Zoë", "Noël", topicModel);
 			wide.SpeakerTopicSelect("Zoë", "Café 日本");
-			wide.TopicsGet("Zoë", out string topics, out uint size);
-			Assert.Equal(("Café 日本", 7u), (topics, size));
+			wide.TopicsGet("Zoë", out IntPtr topics, out size);
+			Assert.Equal(new[] { "Café 日本", "Noël" }, Names(topics, size, true));
 			((IDgnEngineControlA)engine).TopicGet(out string topic);
 			Assert.Equal("Café 日本", topic);
 		}

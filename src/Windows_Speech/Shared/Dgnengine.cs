@@ -8,9 +8,9 @@ namespace DNSTools {
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [TypeLibType(16)]
     public interface IDgnEngineControlA : IDgnEngineControlObsolete2A {
-        void BaseSpeakerModelsGet([MarshalAs(UnmanagedType.LPStr)] out string ppModels, out uint pdwSize);
+        void BaseSpeakerModelsGet(out nint ppModels, out uint pdwSize);
 
-        void BaseTopicModelsGet([MarshalAs(UnmanagedType.LPStr)] out string ppModels, out uint pdwSize);
+        void BaseTopicModelsGet(out nint ppModels, out uint pdwSize);
 
         void EngineVersionGet([In, Out] ref short psMajorNum, [In, Out] ref short psMinorNum, [In, Out] ref short psBuildNum);
 
@@ -38,7 +38,7 @@ namespace DNSTools {
 
         void TopicSet([In, MarshalAs(UnmanagedType.LPStr)] string pszTopic);
 
-        void TopicsGet([In, MarshalAs(UnmanagedType.LPStr)] string pszSpeaker, [MarshalAs(UnmanagedType.LPStr)] out string ppTopics, out uint pdwSize);
+        void TopicsGet([In, MarshalAs(UnmanagedType.LPStr)] string pszSpeaker, out nint ppTopics, out uint pdwSize);
 
         void UnRegister([In] int bLockServer);
 
