@@ -6,7 +6,7 @@ namespace DNSTools {
     [ComImport]
     [Guid("5B88D052-5114-454A-A34C-2F646BA2CAF8")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [TypeLibType(16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IDgnEngineControlA : IDgnEngineControlObsolete2A {
         void BaseSpeakerModelsGet(out nint ppModels, out uint pdwSize);
 

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace DNSTools {
     [ComImport]
     [Guid("de2db780-be83-11d1-a572-006008aac4e2")]
-    [TypeLibType(4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDgnEngineControlAuto {
        [DispId(1)]
        void Register([Optional, In, MarshalAs(UnmanagedType.Struct)] object Flags);
@@ -86,15 +86,15 @@ namespace DNSTools {
           get;
        }
 
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(15)]
        void VocabularyBuilder([In, MarshalAs(UnmanagedType.BStr)] string CommandLine);
 
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(16)]
        void AudioSetupWizard([In, MarshalAs(UnmanagedType.BStr)] string CommandLine);
 
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(17)]
        void GeneralTraining([In, MarshalAs(UnmanagedType.BStr)] string CommandLine);
 
@@ -112,7 +112,7 @@ namespace DNSTools {
 
        [DispId(20)]
        int SpeakerTrainingTime {
-          [TypeLibFunc(64)]
+          [TypeLibFunc(TypeLibFuncFlags.FHidden)]
           [DispId(20)]
           get;
        }
@@ -138,11 +138,11 @@ namespace DNSTools {
        [DispId(24)]
        void set_GlobalDictation([In, Optional, MarshalAs(UnmanagedType.Struct)] object hWndApp, [In] bool Enable);
 
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(25)]
        void NewCommandWizard([In] int hWndParent);
 
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(26)]
        void EditCommandWizard([In] int hWndParent);
 
@@ -166,37 +166,37 @@ namespace DNSTools {
        [DispId(31)]
        void set_GlobalDictationWindowClassSet([In, MarshalAs(UnmanagedType.BStr)] string WindowClass, [In] bool p1);
 
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(1000)]
        void LogMessage([In, MarshalAs(UnmanagedType.BStr)] string MessageString);
 
        [DispId(1001)]
        object ISRCentral {
-          [TypeLibFunc(64)]
+          [TypeLibFunc(TypeLibFuncFlags.FHidden)]
           [return: MarshalAs(UnmanagedType.IUnknown)]
           [DispId(1001)]
           get;
        }
 
        [SpecialName]
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(1002)]
        [return: MarshalAs(UnmanagedType.BStr)]
        string get_EngineParam([In, MarshalAs(UnmanagedType.BStr)] string RegName, [In, MarshalAs(UnmanagedType.BStr)] string UserOrAppName, [In, MarshalAs(UnmanagedType.BStr)] string ValueName);
 
        [SpecialName]
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(1002)]
        void set_EngineParam([In, MarshalAs(UnmanagedType.BStr)] string RegName, [In, MarshalAs(UnmanagedType.BStr)] string UserOrAppName, [In, MarshalAs(UnmanagedType.BStr)] string ValueName, [In, MarshalAs(UnmanagedType.BStr)] string Value);
 
        [SpecialName]
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(1003)]
        [return: MarshalAs(UnmanagedType.BStr)]
        string get_RecogParam([In, MarshalAs(UnmanagedType.BStr)] string Name);
 
        [SpecialName]
-       [TypeLibFunc(64)]
+       [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(1003)]
        void set_RecogParam([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.BStr)] string Value);
     }
