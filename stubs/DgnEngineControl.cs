@@ -314,9 +314,9 @@ namespace DNSTools {
 
 		public string GetWindowModuleFileName(int hWnd) => ModuleFileName(hWnd);
 
-		public void set_GlobalDictationWindowClassSet(string WindowClass, bool p1) {
+		public void set_GlobalDictationWindowClassSet(string WindowClass, bool Enable) {
 			if (string.IsNullOrEmpty(WindowClass)) throw Error(E_INVALIDARG, "No window class");
-			dictationByWindowClass[WindowClass] = p1;
+			dictationByWindowClass[WindowClass] = Enable;
 		}
 
 		public void LogMessage(string MessageString) { Log.Add(MessageString); }

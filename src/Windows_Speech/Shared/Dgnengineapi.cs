@@ -164,7 +164,7 @@ namespace DNSTools {
 
        [SpecialName]
        [DispId(31)]
-       void set_GlobalDictationWindowClassSet([In, MarshalAs(UnmanagedType.BStr)] string WindowClass, [In] bool p1);
+       void set_GlobalDictationWindowClassSet([In, MarshalAs(UnmanagedType.BStr)] string WindowClass, [In] bool Enable);
 
        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
        [DispId(1000)]
