@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using Xunit;
 
 namespace DNSTools.Tests {
-	// Each job through the library's interfaces, on the stand-in for Dragon's engine control object.
+	// What a caller does with Dragon, through the library's interfaces, on the stand-in for Dragon's engine control object.
 	public class EngineControlTests {
 		const int E_FAIL = unchecked((int)0x80004005), E_INVALIDARG = unchecked((int)0x80070057);
 
